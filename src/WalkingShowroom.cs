@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class WalkingShowroom : MonoBehaviour {
+
+	void Start () {
+
+	}
+
+	void Update () {
+
+	}
+}

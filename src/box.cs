@@ -1,0 +1,17 @@
+/*
+ * An empty component whose Start and Update do nothing.
+ */
+using UnityEngine;
+
+public class box : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+}
