@@ -63,7 +63,6 @@ public class SmoothLookAt : MonoBehaviour {
 	}
 
 	public void ReturnView(){
-
-
+		returnView = true;
 	}
 }
