@@ -51,6 +51,11 @@ public class U040_CompoundHighlight : MonoBehaviour
 
     public void setOcclusion(bool _doOcclude)
     {
+        occludes = _doOcclude;
+        if (occludes)
+            ho.OccluderOn();
+        else
+            ho.OccluderOff();
     }
 
     public void removeHO()
