@@ -41,7 +41,16 @@ namespace UnityEngine
 
 		// The level loads at the end of the frame.
 		public static void LoadLevel(int index) { Player.pendingLevel = index; }
-		public static void LoadLevel(string name) { Player.pendingLevel = Player.levels.FindIndex(l => l.name == name); }
+
+		// A name outside the build list loads nothing; the player logs it as an error.
+		public static void LoadLevel(string name)
+		{
+			int index = Player.levels.FindIndex(l => l.name == name);
+			if (index < 0)
+				Debug.Log("Level '" + name + "' couldn't be loaded: it is not in the build list.");
+			else
+				Player.pendingLevel = index;
+		}
 	}
 
 	public static class PlayerPrefs
