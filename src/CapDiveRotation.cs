@@ -18,6 +18,6 @@ public class CapDiveRotation : MonoBehaviour {
 	}
 	void LateUpdate ()
 	{ 
-		transform.eulerAngles = new Vector3(transform.eulerAngles.x, Mathf.Clamp(transform.eulerAngles.y, MinClamp, MaxClamp), transform.eulerAngles.z);
+		transform.eulerAngles = new Vector3(transform.eulerAngles.x, Mathf.Clamp(Mathf.DeltaAngle(0f, transform.eulerAngles.y), MinClamp, MaxClamp), transform.eulerAngles.z);
 	}
 }

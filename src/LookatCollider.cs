@@ -118,6 +118,10 @@ void OnCollisionEnter(Collision col){
 	}
 
 
+	void OnCollisionExit(Collision col){
+		OnTriggerExit(col.collider);
+	}
+
 	void OnTriggerExit(Collider other){
 		if(other.gameObject.name =="BFactory"){
 			WichSelected=0;

@@ -41,11 +41,11 @@ public bool doorsfullyopenend;
 			Deurlinks.transform.Rotate(Vector3.forward * Time.deltaTime * rotation);
 			Deurrechts.transform.Rotate(Vector3.back * Time.deltaTime * rotation);
 		}
-		if(Deurlinks.transform.rotation.eulerAngles.y > 91f){
+		if(Mathf.DeltaAngle(0f, Deurlinks.transform.rotation.eulerAngles.y) > 91f){
 			doorsfullyopenend = true;
 			openingdoors =false;
 		}
-		if(Deurlinks.transform.rotation.eulerAngles.y < 0f){
+		if(Mathf.DeltaAngle(0f, Deurlinks.transform.rotation.eulerAngles.y) < 0f){
 			doorsfullyopenend = false;
 			openingdoors =false;
 		}

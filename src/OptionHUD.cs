@@ -37,6 +37,11 @@ public class OptionHUD : MonoBehaviour
 			}
 	}
 	
+	void OnCollisionExit (Collision col)
+	{
+		OnTriggerExit (col.collider);
+	}
+
 	void OnTriggerExit (Collider other)
 	{
 		if (other.gameObject.name == "Desk") {

@@ -43,7 +43,7 @@ public class Vial : MonoBehaviour {
 	public void SnaptoPosition(){
 		transform.parent = snapposition.transform;
 		transform.position = snapposition.transform.position;
-		transform.Rotate(0,0,0);
+		transform.rotation = snapposition.transform.rotation;
 		rigidbody.isKinematic = true;
 		rigidbody.useGravity = false;
 		rigidbody.IsSleeping();
@@ -55,7 +55,7 @@ public class Vial : MonoBehaviour {
 		if(theCollision.gameObject.tag !="snapposition"){
 			transform.parent = snapposition.transform;
 			transform.position = snapposition.transform.position;
-			transform.Rotate(0,0,0);
+			transform.rotation = snapposition.transform.rotation;
 			rigidbody.isKinematic = true;
 			rigidbody.useGravity = false;
 			rigidbody.IsSleeping();

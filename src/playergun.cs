@@ -50,12 +50,12 @@ public class playergun : MonoBehaviour {
 		
 		}
 
-		if(Input.GetButtonUp("joystickbutton0")&&isObjectHeld&&DistancetoPickup<1.7f) {
+		if(Input.GetButtonUp("joystickbutton0")&&isObjectHeld) {
 			isObjectHeld=false;
 			objectHeld.rigidbody.useGravity = true;
 		}
 
-		if(Input.GetKeyUp(KeyCode.E)&&isObjectHeld&&DistancetoPickup<1.7f) {
+		if(Input.GetKeyUp(KeyCode.E)&&isObjectHeld) {
 			isObjectHeld=false;
 			objectHeld.rigidbody.useGravity = true;
 		}
@@ -69,6 +69,7 @@ public class playergun : MonoBehaviour {
 				isObjectHeld = true;
 				objectHeld = lol;
 				objectHeld.rigidbody.useGravity = false;
+				break;
 				
 			}else{
 				}

@@ -100,6 +100,9 @@ public class FactoryTests
 		machine.Player.transform.position = new Vector3(0, 0, 6);
 		Key("b");
 		Assert.True(machine.openingdoors);
+		Run(7);
+		Assert.False(machine.doorsfullyopenend || machine.openingdoors);
+		Assert.InRange(machine.Deurlinks.transform.eulerAngles.y, 358, 360);
 	}
 
 	[Fact]
@@ -139,10 +142,12 @@ public class FactoryTests
 		vial.transform.position = new Vector3(0, 0, 3);
 		gun.pickableObjects.Add(hidden);
 		gun.pickableObjects.Add(vial);
+		GameObject other = Obj("Other");
+		gun.pickableObjects.Add(other);
 		gun.pickupbool = true;
 		Run(0.2f);
 		Assert.False(vial.rigidbody.useGravity);
-		Assert.True(hidden.rigidbody.useGravity);
+		Assert.True(hidden.rigidbody.useGravity && other.rigidbody.useGravity);
 		Assert.Equal(new Vector3(0, 0, -20), vial.rigidbody.velocity);
 		gun.pickupbool = false;
 		Key("e");
@@ -154,7 +159,12 @@ public class FactoryTests
 		Player.Release("joystickbutton0");
 		Player.Frame(0.1f);
 		Assert.True(vial.rigidbody.useGravity);
+		Player.Press("e");
+		Player.Frame(0.1f);
 		gun.pick.transform.position = new Vector3(0, 0, 2);
+		Player.Release("e");
+		Player.Frame(0.1f);
+		Assert.True(vial.rigidbody.useGravity);
 		Player.Press("e");
 		Player.Frame(0.1f);
 		Assert.True(vial.rigidbody.useGravity);

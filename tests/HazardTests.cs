@@ -152,6 +152,10 @@ public class HazardTests
 		Player.Frame(0.1f);
 		Assert.True(hud);
 		Assert.Equal(" ", hud.Guitext.guiText.text);
+		Touch(hud, "OnCollisionEnter", Obj("Desk"));
+		Touch(hud, "OnCollisionExit", Obj("Desk"));
+		Player.Frame(0.1f);
+		Assert.Equal(" ", hud.Guitext.guiText.text);
 	}
 
 	[Fact]

@@ -50,6 +50,10 @@ public class MenuTests
 		Assert.Equal(2.5f, gaze.Selectedtimer);
 		Assert.Equal(0.3f, gaze.button6.transform.localScale.x);
 		Assert.Equal(0.266642f, gaze.Loading.transform.localScale.x);
+		Touch(gaze, "OnCollisionEnter", gaze.button6);
+		Run(2);
+		Touch(gaze, "OnCollisionExit", gaze.button6);
+		Assert.Equal(2.5f, gaze.Selectedtimer);
 		Touch(gaze, "OnCollisionEnter", Obj("Elsewhere"));
 		Run(3);
 		Assert.False(gaze.Startcounting);

@@ -178,6 +178,9 @@ public class ShowroomTests
 		Player.Frame(0.1f);
 		Assert.Equal(new Vector3(2, 3, 4), size.transform.localScale);
 		Assert.Equal(60, cap.transform.eulerAngles.y, 3);
+		cap.transform.eulerAngles = new Vector3(0, 330, 0);
+		Player.Frame(0.1f);
+		Assert.Equal(330, cap.transform.eulerAngles.y, 3);
 	}
 
 	[Fact]

@@ -34,6 +34,7 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject { get; private set; }
+		public Collider collider { get { return gameObject.collider; } }
 
 		public Collision(GameObject other)
 		{

@@ -204,6 +204,13 @@ namespace UnityEngine
 			return value < min ? min : value > max ? max : value;
 		}
 
+		// The shortest signed turn from current to target, in -180..180.
+		public static float DeltaAngle(float current, float target)
+		{
+			float d = ((target - current) % 360 + 360) % 360;
+			return d > 180 ? d - 360 : d;
+		}
+
 		public static float Lerp(float a, float b, float t)
 		{
 			return a + (b - a) * Clamp(t, 0, 1);
