@@ -37,7 +37,7 @@ public GameObject Adviser5;
 /// </summary>
 public float Excecutewich;
 public float Standardsizeloading=0.1258846f;
-public float shrinksize=(float)0.003;
+public float shrinksize=0.003f;
 	// Use this for initialization
 	void Start () {
 	Point1.SetActive(false);

@@ -50,7 +50,7 @@ public class ShowroomColliderv2 : MonoBehaviour {
 	public float speedConfig;
 	
 	void Start(){
-		 GameObject c = GameObject.Find("WalkingCollider") as GameObject;
+		 GameObject c = GameObject.Find("WalkingCollider");
 		
 		c.renderer.material.color = Color.red;
 		
@@ -363,7 +363,7 @@ public class ShowroomColliderv2 : MonoBehaviour {
 		}
 		
 		if (trigger.gameObject.name == "WalkingCollider"){
-			GameObject c = GameObject.Find("WalkingCollider") as GameObject;
+			GameObject c = GameObject.Find("WalkingCollider");
 			if(c.renderer.material.color == Color.red){
 				c.renderer.material.color = Color.green;
 				Startwalking = true;

@@ -48,7 +48,7 @@ public class SmoothLookAt : MonoBehaviour {
 			}
 			else {
 
-				_myTransform.rotation = Quaternion.FromToRotation(-Vector3.forward , (new Vector3(target.position.x,target.position.y,target.position.z) - _myTransform.position).normalized);
+				_myTransform.rotation = Quaternion.FromToRotation(-Vector3.forward , (target.position - _myTransform.position).normalized);
 				
 				float d = Vector3.Distance(target.position, _myTransform.position);
 				if (d < minDistance) {
