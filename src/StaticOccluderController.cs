@@ -14,9 +14,9 @@ public class StaticOccluderController : MonoBehaviour
 
     void Start()
     {
-        HighlightingEffect[] transformsToSortBy =
+        HighlightingEffect[] effects =
             FindObjectsOfType(typeof(HighlightingEffect)) as HighlightingEffect[];
-        foreach (HighlightingEffect effect in transformsToSortBy)
+        foreach (HighlightingEffect effect in effects)
         {
         }
     }

@@ -553,7 +553,7 @@ public class Tomsautoscript : MonoBehaviour {
 				TriggerDisplay.GetComponentInChildren<Collider>().enabled = true;
 				TriggerGrinder.GetComponentInChildren<Collider>().enabled = true;
 				TriggerTank.GetComponentInChildren<Collider>().enabled = true;
-				// The only place in the shown code that turns TriggerTankExtra back on after a
+				// The only place in this script that turns TriggerTankExtra back on after a
 				// pair has been shown.
 				TriggerTankExtra.GetComponentInChildren<Collider>().enabled = true;
 			}

@@ -64,10 +64,10 @@ public class playergun : MonoBehaviour {
 	
 	private void tryPickObject() {
 		
-		foreach(GameObject lol in pickableObjects){
-			if(lol.renderer.isVisible){
+		foreach(GameObject pickable in pickableObjects){
+			if(pickable.renderer.isVisible){
 				isObjectHeld = true;
-				objectHeld = lol;
+				objectHeld = pickable;
 				objectHeld.rigidbody.useGravity = false;
 				break;
 				
