@@ -1,4 +1,4 @@
-// J13 to J18: the factory training and the scripts its steps drive.
+// Tests of the factory training and the scripts its steps drive.
 using UnityEngine;
 using Xunit;
 using static Scene;

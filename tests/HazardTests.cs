@@ -1,4 +1,4 @@
-// J19 to J23 and J26: the hazard scenario, the tutorial, the HUD and the sight walker.
+// Tests of the hazard scenario, the tutorial, the HUD and the sight walker.
 using UnityEngine;
 using Xunit;
 using static Scene;

@@ -1,4 +1,4 @@
-// J27 to J32: the highlighting controllers on the HighlightableObject stand-in.
+// Tests of the highlighting controllers on the HighlightableObject stand-in.
 using System;
 using System.IO;
 using UnityEngine;

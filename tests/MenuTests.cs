@@ -1,4 +1,4 @@
-// J1 to J6: the main menu, its routing and the menu helpers.
+// Tests of the main menu, its routing and the menu helpers.
 using UnityEngine;
 using Xunit;
 using static Scene;

@@ -1,4 +1,4 @@
-// J24 and J25: the shoe configurator and the machine showroom.
+// Tests of the shoe configurator and the machine showroom.
 using UnityEngine;
 using Xunit;
 using static Scene;

@@ -1,4 +1,4 @@
-// J7 to J12: the car showroom, its configurator and the showroom helpers.
+// Tests of the car showroom, its configurator and the showroom helpers.
 using System.Reflection;
 using UnityEngine;
 using Xunit;
